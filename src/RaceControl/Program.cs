@@ -1,0 +1,17 @@
+using System;
+using System.Windows.Forms;
+
+namespace RaceControl
+{
+	static class Program
+	{
+		/// <summary>
+		/// Startet das Hauptfenster (SchiedsrichterAnzeige).
+		/// </summary>
+		[STAThread]
+		static void Main()
+		{
+			Application.Run(new RaceControl());
+		}
+	}
+}
