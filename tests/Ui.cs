@@ -21,7 +21,7 @@ namespace RaceControl.Tests
 		public static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
 		public static readonly string Ini = Path.Combine(Dir, "dcontrol.ini");
 		static readonly string PinFile = Path.Combine(Dir, "pins.txt");
-		static readonly string ShippedIni = File.ReadAllText(Ini);
+		static readonly string ShippedIni = File.ReadAllText(Path.Combine(Dir, "dcontrol.shipped.ini"));
 
 		static Ui()
 		{
@@ -65,7 +65,7 @@ namespace RaceControl.Tests
 				}
 			});
 			done.Wait();
-			if (error != null) throw new Exception(error.Message, error);
+			if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
 		}
 
 		static void CloseBoxes()
@@ -102,7 +102,11 @@ namespace RaceControl.Tests
 
 		public static void Tool(this RaceControl main, string name) => ((ToolStrip)main.Controls.Find("toolStrip1", true).Single()).Items[name].PerformClick();
 
-		public static void Click(this Control form, string name) => form.Get<Button>(name).PerformClick();
+		public static void Press(this Control form, string name)
+		{
+			form.Get<Button>(name).PerformClick();
+			Pump(50);
+		}
 
 		public static Form Open(string typeName) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName);
 
