@@ -108,6 +108,25 @@ namespace RaceControl.Tests
 			Pump(50);
 		}
 
+		/// <summary>Runs open (which shows a modal dialog), then inspects and closes the dialog.</summary>
+		public static void Modal(Action open, string typeName, Action<Form> inspect)
+		{
+			Exception error = null;
+			var t = new System.Windows.Forms.Timer { Interval = 50 };
+			t.Tick += (s, e) =>
+			{
+				var f = Open(typeName);
+				if (f == null || !f.Visible) return;
+				t.Stop();
+				try { inspect(f); } catch (Exception ex) { error = ex; }
+				f.Close();
+			};
+			t.Start();
+			open();
+			t.Dispose();
+			if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+		}
+
 		public static Form Open(string typeName) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName);
 
 		/// <summary>Replaces the line of the key in "Key=Value" in dcontrol.ini.</summary>

@@ -85,6 +85,7 @@ namespace RaceControl
             this.btnFreigabe2 = new System.Windows.Forms.Button();
             this.btnReset2 = new System.Windows.Forms.Button();
             this.btnZuschauerAnzeige = new System.Windows.Forms.Button();
+            this.btnSpeedAnzeige = new System.Windows.Forms.Button();
             this.timerLaufZeit2 = new System.Windows.Forms.Timer(this.components);
             this.timerAutoFunction2 = new System.Windows.Forms.Timer(this.components);
             this.timerIOWPolling = new System.Windows.Forms.Timer(this.components);
@@ -720,6 +721,17 @@ namespace RaceControl
             this.btnZuschauerAnzeige.UseVisualStyleBackColor = true;
             this.btnZuschauerAnzeige.Click += new System.EventHandler(this.btnZuschauerAnzeige_Click);
             // 
+            // btnSpeedAnzeige
+            // 
+            this.btnSpeedAnzeige.Location = new System.Drawing.Point(12, 377);
+            this.btnSpeedAnzeige.Name = "btnSpeedAnzeige";
+            this.btnSpeedAnzeige.Size = new System.Drawing.Size(102, 93);
+            this.btnSpeedAnzeige.TabIndex = 31;
+            this.btnSpeedAnzeige.Text = "Speed\r\nAnzeige";
+            this.btnSpeedAnzeige.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.btnSpeedAnzeige.UseVisualStyleBackColor = true;
+            this.btnSpeedAnzeige.Click += new System.EventHandler(this.btnSpeedAnzeige_Click);
+            // 
             // timerLaufZeit2
             // 
             this.timerLaufZeit2.Interval = 10;
@@ -771,6 +783,7 @@ namespace RaceControl
             this.Controls.Add(this.lbl_SperreAktiv_SB1);
             this.Controls.Add(this.btnFreigabe2);
             this.Controls.Add(this.btnZuschauerAnzeige);
+            this.Controls.Add(this.btnSpeedAnzeige);
             this.Controls.Add(this.lbl_SperreAktiv_SB2);
             this.Controls.Add(this.btnReset2);
             this.Controls.Add(this.groupBoxBahn2);
@@ -833,6 +846,7 @@ namespace RaceControl
         private System.Windows.Forms.GroupBox groupBoxBahn1;
         private System.Windows.Forms.GroupBox groupBoxBahn2;
         private System.Windows.Forms.Button btnZuschauerAnzeige;
+        private System.Windows.Forms.Button btnSpeedAnzeige;
         private System.Windows.Forms.Button btnBahn1ZwischenZeit;
         private System.Windows.Forms.TextBox txtBahn1ZwischenZeit;
         private System.Windows.Forms.Button btnBahn1ZielGeschw;

@@ -775,6 +775,12 @@ namespace RaceControl
 			locFrmZA.Show();
 		}
 
+		void btnSpeedAnzeige_Click(object sender, EventArgs e)
+		{
+			FrmSpeedAnzeige = new FrmSpeedAnzeige(this);
+			FrmSpeedAnzeige.Show();
+		}
+
 		/// <summary>
 		/// Runs every 10 ms per lane. stateAF moves 0, 1, 2, then 3 or 4, then 5 and 6; step 6
 		/// stops the timer.
