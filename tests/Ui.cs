@@ -102,9 +102,13 @@ namespace RaceControl.Tests
 
 		public static void Tool(this RaceControl main, string name) => ((ToolStrip)main.Controls.Find("toolStrip1", true).Single()).Items[name].PerformClick();
 
+		/// <summary>Selects the tab page that holds the button, then clicks it.</summary>
 		public static void Press(this Control form, string name)
 		{
-			form.Get<Button>(name).PerformClick();
+			var button = form.Get<Button>(name);
+			for (Control c = button; c != null; c = c.Parent)
+				if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
+			button.PerformClick();
 			Pump(50);
 		}
 

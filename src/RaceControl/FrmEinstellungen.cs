@@ -150,7 +150,7 @@ namespace RaceControl
                     }
                 }
             }
-            catch (ManagementException er)
+            catch (Exception er)
             {
                 MessageBox.Show("An error occurred while querying for WMI data: " + er.Message);
             }
@@ -211,14 +211,14 @@ namespace RaceControl
         private void PictureBox_LoadImage()
         {
             Image im;
-            if (RControl.bFireFighterMode_enable) im = Image.FromFile(Application.StartupPath + @"\images\Modus_2F_Bahn.gif");
+            if (RControl.bFireFighterMode_enable) im = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"/images/Modus_2F_Bahn.gif");
             else
             {
-                if (RControl.b2BahnBetrieb_P_enable) im = Image.FromFile(Application.StartupPath + @"\images\Modus_2P_Bahn.gif");
+                if (RControl.b2BahnBetrieb_P_enable) im = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"/images/Modus_2P_Bahn.gif");
                 else
                 {
-                    if (RControl.b2BahnBetrieb_S_enable) im = Image.FromFile(Application.StartupPath + @"\images\Modus_2S_Bahn.gif");
-                    else im = Image.FromFile(Application.StartupPath + @"\images\Modus_1_Bahn.gif");
+                    if (RControl.b2BahnBetrieb_S_enable) im = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"/images/Modus_2S_Bahn.gif");
+                    else im = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"/images/Modus_1_Bahn.gif");
                 }
             }
             pictBxBetriebsModus.Image = im;
@@ -233,7 +233,7 @@ namespace RaceControl
         {
             if (RControl.ErgProt.bRennErgebnissProtokollierung_enable)
             {
-                if (RControl.ErgProt.sPfadErgebnisProtokoll == null)
+                if (string.IsNullOrEmpty(RControl.ErgProt.sPfadErgebnisProtokoll))
                 {
                     MessageBox.Show("Die Protokollierung ist aktiviert, aber keine Datei ausgewählt.");
                     RControl.ErgProt.bRennErgebnissProtokollierung_enable = false;
