@@ -68,11 +68,11 @@ namespace RaceControl.Tests
 				Assert.True(ziel.TotalSeconds > 1.1);
 				Assert.Equal(string.Format("{0:00}:{1:00},{2:000}", ziel.Minutes, ziel.Seconds, ziel.Milliseconds), main.Get<TextBox>("txtTimeZeit1").Text);
 				Assert.Equal(main.Bahn1.LsZwZeit.sElapsedTime, main.Get<TextBox>("txtBahn1ZwischenZeit").Text);
-				Assert.Equal(50 / ziel.TotalSeconds * 3.6, main.Bahn1.fGeschwindigkeit, 1);
+				Assert.Equal(50 / (Math.Floor(ziel.TotalMilliseconds) / 1000) * 3.6, main.Bahn1.fGeschwindigkeit, 6);
 				Assert.Equal(string.Format("{0:0.0}", main.Bahn1.fGeschwindigkeit), main.Get<TextBox>("txtDurchschnittsGeschwindigkeit1").Text);
 				var zielGeschw = ziel - main.Bahn1.LsZGeschw.tsTimeStamp;
 				Assert.InRange(zielGeschw.TotalMilliseconds, 150, 400);
-				Assert.Equal(5 / zielGeschw.TotalSeconds * 3.6, main.Bahn1.fGeschwindigkeitZiel, 0);
+				Assert.Equal(5 / (Math.Floor(zielGeschw.TotalMilliseconds) / 1000) * 3.6, main.Bahn1.fGeschwindigkeitZiel, 6);
 				Assert.Equal(main.Bahn1.sGeschwindigkeitZiel, main.Get<TextBox>("txtBahn1ZielGeschw").Text);
 				Assert.False(main.Bahn1.released);
 			}, "ZwischenZeit=True", "GeschwindigkeitZiel=True", "SchutzZeitStartZiel=1");
