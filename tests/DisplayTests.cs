@@ -56,8 +56,7 @@ namespace RaceControl.Tests
 					Assert.True(main.DerbyDisplay.bIsConnectedWithResponse);
 					Assert.Equal("Derby Display / Digitalfunk aktiv", main.Get<StatusStrip>("statusStrip1").Items["StatusDisplay"].Text);
 
-					Ui.Pins(0);
-					main.Tool("toolStripVerbinden");
+					Ui.Connect(main);
 					main.Press("btnFreigabe1");
 					Ui.Pins(0x11);
 					Ui.Pins(0x00);
@@ -98,8 +97,7 @@ namespace RaceControl.Tests
 						f.Press("btnOk");
 					});
 					Assert.Equal("Schauf Display aktiv", main.Get<StatusStrip>("statusStrip1").Items["StatusDisplay"].Text);
-					Ui.Pins(0);
-					main.Tool("toolStripVerbinden");
+					Ui.Connect(main);
 					main.Get<ComboBox>("cbBahn1StarterListe").SelectedIndex = 0;
 					main.Press("btnFreigabe1");
 					Ui.Pins(0x01);
@@ -141,8 +139,7 @@ namespace RaceControl.Tests
 					Receive();
 					Assert.Equal("Z1L:<00:00,000># NB1:<># ZZ1:<00:00,000># ZE1:<00:00,000># Z2L:<00:00,000># NB2:<># ZZ2:<00:00,000># ZE2:<00:00,000>#", received.Single());
 
-					Ui.Pins(0);
-					main.Tool("toolStripVerbinden");
+					Ui.Connect(main);
 					main.Press("btnFreigabe1");
 					Ui.Pins(0x11, 700);
 					Ui.Pins(0x44);

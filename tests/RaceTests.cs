@@ -12,13 +12,6 @@ namespace RaceControl.Tests
 	{
 		static ToolStripItem Status(RaceControl main) => main.Get<StatusStrip>("statusStrip1").Items["StatusUsbBox"];
 
-		static void Connect(RaceControl main)
-		{
-			Ui.Pins(0);
-			main.Tool("toolStripVerbinden");
-			Ui.Pump(50);
-		}
-
 		[Fact]
 		public void ConnectAndDisconnect()
 		{
@@ -27,7 +20,7 @@ namespace RaceControl.Tests
 				main.Tool("toolStripVerbinden");
 				Assert.True(Ui.PumpUntil(() => Ui.Boxes.Contains("Die USB-Box wurde nicht gefunden!")));
 
-				Connect(main);
+				Ui.Connect(main);
 				Assert.Equal("USB-Box: Verbunden", Status(main).Text);
 				Assert.Equal("IOW40", main.sDerbyCtrlChip);
 				main.Press("btnFreigabe1");
@@ -50,7 +43,7 @@ namespace RaceControl.Tests
 				Assert.Contains("Die USB-Box wurde nicht gefunden!", Ui.Boxes);
 				Assert.False(main.Bahn1.released);
 
-				Connect(main);
+				Ui.Connect(main);
 				main.Press("btnFreigabe1");
 				Ui.Pins(0x01);			// Start
 				Ui.Pins(0x00);
@@ -84,7 +77,7 @@ namespace RaceControl.Tests
 			Ui.Run(main =>
 			{
 				Assert.True(main.Get<GroupBox>("groupBoxBahn2").Enabled);
-				Connect(main);
+				Ui.Connect(main);
 				main.Press("btnFreigabe1");
 				Ui.Pins(0x11);
 				Ui.Pins(0x00);
@@ -106,7 +99,7 @@ namespace RaceControl.Tests
 			{
 				Assert.Equal(main.Bahn1.LsZiel.bAdresse, main.Bahn2.LsZiel.bAdresse);
 				main.iStartDelayBahn2 = 1;
-				Connect(main);
+				Ui.Connect(main);
 				main.Press("btnFreigabe1");
 				Ui.Pins(0x01);				// Start Bahn 1
 				Ui.Pins(0x00);
@@ -136,7 +129,7 @@ namespace RaceControl.Tests
 		{
 			Ui.Run(main =>
 			{
-				Connect(main);
+				Ui.Connect(main);
 				main.Press("btnFreigabe1");
 				Ui.Pins(0x01);
 				Ui.Pins(0x00);
@@ -157,7 +150,7 @@ namespace RaceControl.Tests
 		{
 			Ui.Run(main =>
 			{
-				Connect(main);
+				Ui.Connect(main);
 				main.Press("btnFreigabe1");
 				Ui.Pins(0x01, 100);
 				Assert.False(main.Bahn1.stopWatch.IsRunning);
@@ -177,7 +170,7 @@ namespace RaceControl.Tests
 			Ui.Run(main =>
 			{
 				main.iStartDelayBahn2 = 0;
-				Connect(main);
+				Ui.Connect(main);
 				main.Press("btnFreigabe1");
 				Ui.Pins(0x01);
 				Ui.Pins(0x00, 200);
@@ -206,7 +199,7 @@ namespace RaceControl.Tests
 				var cb1 = main.Get<ComboBox>("cbBahn1StarterListe");
 				Assert.True(cb1.Enabled);
 				Assert.Equal(new object[] { "7, Seifenblitz, Anna", "8, Holzwurm, Ben" }, cb1.Items.Cast<object>());
-				Connect(main);
+				Ui.Connect(main);
 				main.Press("btnFreigabe1");
 				Assert.Contains("Bahn1: Kein Starter ausgewählt!", Ui.Boxes);
 				Assert.False(main.Bahn1.released);
@@ -230,13 +223,13 @@ namespace RaceControl.Tests
 			File.Delete(log);
 			Ui.Run(main =>
 			{
-				Connect(main);
+				Ui.Connect(main);
 				Ui.Pins(0x08);
 				Assert.False(File.Exists(log));
 				main.Tool("toolStripTrennen");
 
 				main.DataLog.enabled = true;
-				Connect(main);
+				Ui.Connect(main);
 				main.Press("btnFreigabe1");
 				Ui.Pins(0x01);
 				main.Tool("toolStripTrennen");

@@ -98,6 +98,14 @@ namespace RaceControl.Tests
 			Pump(ms);
 		}
 
+		/// <summary>Connects the USB box stand-in with all barriers clear.</summary>
+		public static void Connect(RaceControl main)
+		{
+			Pins(0);
+			main.Tool("toolStripVerbinden");
+			Pump(50);
+		}
+
 		public static T Get<T>(this Control form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
 		public static void Tool(this RaceControl main, string name) => ((ToolStrip)main.Controls.Find("toolStrip1", true).Single()).Items[name].PerformClick();

@@ -11,8 +11,7 @@ namespace RaceControl.Tests
 	{
 		static void QuickRace(RaceControl main)
 		{
-			Ui.Pins(0);
-			main.Tool("toolStripVerbinden");
+			Ui.Connect(main);
 			main.Press("btnFreigabe1");
 			Ui.Pins(0x01);
 			Ui.Pins(0x00);
@@ -67,8 +66,7 @@ namespace RaceControl.Tests
 				Assert.True(Ui.PumpUntil(() => Ui.Boxes.Contains("Keine Verbindung zur USB-Box!")));
 				Assert.Null(Ui.Open("Test"));
 
-				Ui.Pins(0);
-				main.Tool("toolStripVerbinden");
+				Ui.Connect(main);
 				main.Tool("toolStripBtnTest");
 				var test = Ui.Open("Test");
 				Ui.Pins(0x05, 300);
@@ -92,8 +90,7 @@ namespace RaceControl.Tests
 		{
 			Ui.Run(main =>
 			{
-				Ui.Pins(0);
-				main.Tool("toolStripVerbinden");
+				Ui.Connect(main);
 				Ui.Modal(() => main.Tool("toolStripInfo"), "InfoBox", info =>
 				{
 					Assert.Equal("USB-Box Chip: IOW40", info.Get<Label>("lblChip").Text);
