@@ -120,15 +120,19 @@ namespace RaceControl.Tests
 			Pump(50);
 		}
 
-		/// <summary>Runs open (which shows a modal dialog), then inspects and closes the dialog.</summary>
+		/// <summary>Runs open (which shows a modal dialog), then inspects and closes the dialog once it is ready.</summary>
 		public static void Modal(Action open, string typeName, Action<Form> inspect)
 		{
 			Exception error = null;
+			bool idle = false;
 			var t = new System.Windows.Forms.Timer { Interval = 50 };
 			t.Tick += (s, e) =>
 			{
+				// Mono shows the dialog before its Load ends; a message box in Load keeps Load open,
+				// so the dialog counts as ready only on the second tick in a row without one.
 				var f = Open(typeName);
-				if (f == null || !f.Visible) return;
+				bool ready = f != null && f.Visible && Open("MessageBoxForm") == null;
+				if (!ready || !idle) { idle = ready; return; }
 				t.Stop();
 				try { inspect(f); } catch (Exception ex) { error = ex; }
 				f.Close();
