@@ -46,12 +46,11 @@ namespace RaceControl.Tests
 				Ui.Run(main =>
 				{
 					Assert.True(main.DerbyDisplay.Display_ConnectComPort(d.port));
-					Ui.Modal(() => main.Tool("toolStripSetup"), "FrmEinstellungen", f =>
+					Ui.Settings(main, f =>
 					{
 						f.Press("btnConnect");
 						Assert.Equal("Derby-Display Stand-in 1.0", f.Get<Label>("lblDerbyDisplayVersion").Text);
 						f.Press("btnTest");
-						f.Press("btnOk");
 					});
 					Assert.True(main.DerbyDisplay.bIsConnectedWithResponse);
 					Assert.Equal("Derby Display / Digitalfunk aktiv", main.Get<StatusStrip>("statusStrip1").Items["StatusDisplay"].Text);
@@ -91,10 +90,9 @@ namespace RaceControl.Tests
 				Ui.Run(main =>
 				{
 					Assert.True(main.DisplaySchauf.Display_ConnectComPort(d.port));
-					Ui.Modal(() => main.Tool("toolStripSetup"), "FrmEinstellungen", f =>
+					Ui.Settings(main, f =>
 					{
 						f.Press("btnTest");
-						f.Press("btnOk");
 					});
 					Assert.Equal("Schauf Display aktiv", main.Get<StatusStrip>("statusStrip1").Items["StatusDisplay"].Text);
 					Ui.Connect(main);
@@ -131,10 +129,9 @@ namespace RaceControl.Tests
 				}
 				Ui.Run(main =>
 				{
-					Ui.Modal(() => main.Tool("toolStripSetup"), "FrmEinstellungen", f =>
+					Ui.Settings(main, f =>
 					{
 						f.Press("btnUDPTest");
-						f.Press("btnOk");
 					});
 					Receive();
 					Assert.Equal("Z1L:<00:00,000># NB1:<># ZZ1:<00:00,000># ZE1:<00:00,000># Z2L:<00:00,000># NB2:<># ZZ2:<00:00,000># ZE2:<00:00,000>#", received.Single());

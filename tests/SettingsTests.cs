@@ -11,15 +11,6 @@ namespace RaceControl.Tests
 	/// <summary>The settings dialog, opened from the main window's toolbar.</summary>
 	public class SettingsTests
 	{
-		static void Settings(RaceControl main, Action<Form> inspect, bool ok = true) =>
-			Ui.Modal(() => main.Tool("toolStripSetup"), "FrmEinstellungen", f =>
-			{
-				inspect(f);
-				if (ok) f.Press("btnOk");
-			});
-
-		static T Box<T>(Form f, string name) where T : Control => f.Get<T>(name);
-
 		/// <summary>Types the path into the file dialog that the button opens and clicks its open/save button.</summary>
 		static void ChooseFile(Form f, string button, FileDialog dialog, string path) =>
 			Ui.Modal(() => f.Press(button), "DialogForm", d =>
@@ -34,13 +25,13 @@ namespace RaceControl.Tests
 		{
 			Ui.Run(main =>
 			{
-				Settings(main, f =>
+				Ui.Settings(main, f =>
 				{
 					Assert.Contains(Ui.Boxes, b => b.StartsWith("An error occurred while querying for WMI data: "));
-					Assert.Equal(50m, Box<NumericUpDown>(f, "numUpDn_Abstand_StartZiel").Value);
-					Assert.True(Box<CheckBox>(f, "cbAnzeigeDurchschnittsgeschwindigkeit").Checked);
-					Assert.Equal("127.0.0.1", Box<TextBox>(f, "txtIPAdresse").Text);
-					Box<CheckBox>(f, "cbModus2BahnBetriebParallel").Checked = true;
+					Assert.Equal(50m, f.Get<NumericUpDown>("numUpDn_Abstand_StartZiel").Value);
+					Assert.True(f.Get<CheckBox>("cbAnzeigeDurchschnittsgeschwindigkeit").Checked);
+					Assert.Equal("127.0.0.1", f.Get<TextBox>("txtIPAdresse").Text);
+					f.Get<CheckBox>("cbModus2BahnBetriebParallel").Checked = true;
 				});
 				Assert.True(main.b2BahnBetrieb_P_enable);
 				Assert.Equal(0x10, main.Bahn2.LsStart.bAdresse);
@@ -57,31 +48,31 @@ namespace RaceControl.Tests
 		{
 			Ui.Run(main =>
 			{
-				Settings(main, f =>
+				Ui.Settings(main, f =>
 				{
-					var bild = Box<PictureBox>(f, "pictBxBetriebsModus");
+					var bild = f.Get<PictureBox>("pictBxBetriebsModus");
 					Assert.Equal(1, bild.Image.Width);		// Modus_1_Bahn.gif
-					Box<CheckBox>(f, "cbModus2BahnBetriebParallel").Checked = true;
+					f.Get<CheckBox>("cbModus2BahnBetriebParallel").Checked = true;
 					Assert.Equal(2, bild.Image.Width);		// Modus_2P_Bahn.gif
-					Box<CheckBox>(f, "cbModus2BahnSequentiell").Checked = true;
-					Assert.False(Box<CheckBox>(f, "cbModus2BahnBetriebParallel").Checked);
+					f.Get<CheckBox>("cbModus2BahnSequentiell").Checked = true;
+					Assert.False(f.Get<CheckBox>("cbModus2BahnBetriebParallel").Checked);
 					Assert.False(main.b2BahnBetrieb_P_enable);
 					Assert.Equal(3, bild.Image.Width);		// Modus_2S_Bahn.gif
 
-					Box<CheckBox>(f, "cbAnzeigeZielGeschwindigkeit").Checked = true;
-					Box<CheckBox>(f, "cbModusInvers").Checked = true;
-					Assert.False(Box<CheckBox>(f, "cbAnzeigeZielGeschwindigkeit").Checked);
+					f.Get<CheckBox>("cbAnzeigeZielGeschwindigkeit").Checked = true;
+					f.Get<CheckBox>("cbModusInvers").Checked = true;
+					Assert.False(f.Get<CheckBox>("cbAnzeigeZielGeschwindigkeit").Checked);
 					Assert.False(main.bGeschwindigkeitZiel_enable);
-					Box<CheckBox>(f, "cbModusInvers").Checked = false;
+					f.Get<CheckBox>("cbModusInvers").Checked = false;
 
-					Box<CheckBox>(f, "cbFireFighterMode").Checked = true;
+					f.Get<CheckBox>("cbFireFighterMode").Checked = true;
 					Assert.Equal(4, bild.Image.Width);		// Modus_2F_Bahn.gif
 					Assert.False(main.b2BahnBetrieb_S_enable);
-					Assert.False(Box<CheckBox>(f, "cbModus2BahnSequentiell").Enabled);
-					Assert.False(Box<CheckBox>(f, "cbModusInvers").Enabled);
-					Assert.False(Box<CheckBox>(f, "cbAnzeigeZielGeschwindigkeit").Enabled);
-					Assert.False(Box<CheckBox>(f, "cbAnzeigeDurchschnittsgeschwindigkeit").Checked);
-					Assert.True(Box<CheckBox>(f, "cbAnzeigeZwischenZeit").Checked);
+					Assert.False(f.Get<CheckBox>("cbModus2BahnSequentiell").Enabled);
+					Assert.False(f.Get<CheckBox>("cbModusInvers").Enabled);
+					Assert.False(f.Get<CheckBox>("cbAnzeigeZielGeschwindigkeit").Enabled);
+					Assert.False(f.Get<CheckBox>("cbAnzeigeDurchschnittsgeschwindigkeit").Checked);
+					Assert.True(f.Get<CheckBox>("cbAnzeigeZwischenZeit").Checked);
 				});
 				Assert.True(main.bFireFighterMode_enable);
 				Assert.True(main.bZwischenZeit_enable);
@@ -95,14 +86,14 @@ namespace RaceControl.Tests
 		{
 			Ui.Run(main =>
 			{
-				Settings(main, f =>
+				Ui.Settings(main, f =>
 				{
-					var fehler = Box<Label>(f, "lblErrorMessage");
-					Box<NumericUpDown>(f, "numUpDn_Abstand_StartZiel").Value = 4;
+					var fehler = f.Get<Label>("lblErrorMessage");
+					f.Get<NumericUpDown>("numUpDn_Abstand_StartZiel").Value = 4;
 					Assert.StartsWith("Der Abstand der Lichtschranken Start -> Ziel muss größer sein", fehler.Text);
-					Box<NumericUpDown>(f, "numUpDn_Abstand_StartZiel").Value = 80;
+					f.Get<NumericUpDown>("numUpDn_Abstand_StartZiel").Value = 80;
 					Assert.Equal("", fehler.Text);
-					Box<NumericUpDown>(f, "numUpDn_SchutzZeit_StartZiel").Value = 7;
+					f.Get<NumericUpDown>("numUpDn_SchutzZeit_StartZiel").Value = 7;
 				});
 				Assert.Equal(80.0, main.fAbstandStartZiel);
 				Assert.Equal(7, main.iSchutzZeitStartZiel);
@@ -115,7 +106,7 @@ namespace RaceControl.Tests
 		{
 			Ui.Run(main =>
 			{
-				Settings(main, f => f.Press("btnDefaultColor"));
+				Ui.Settings(main, f => f.Press("btnDefaultColor"));
 				Assert.Equal(Color.Lime.ToArgb(), main.ZA_ForeColor.ToArgb());
 				Assert.Contains("ZA_BackColor=" + Color.Black.ToArgb(), File.ReadAllLines(Ui.Ini));
 				main.Press("btnZuschauerAnzeige");
@@ -130,12 +121,12 @@ namespace RaceControl.Tests
 		{
 			Ui.Run(main =>
 			{
-				Settings(main, f =>
+				Ui.Settings(main, f =>
 				{
-					Box<CheckBox>(f, "cbUDPBroadCast").Checked = true;
-					Box<TextBox>(f, "txtUDPPort").Text = "70000";
-					Assert.Equal("65535", Box<TextBox>(f, "txtUDPPort").Text);
-					Box<TextBox>(f, "txtIPAdresse").Text = "kein.host";
+					f.Get<CheckBox>("cbUDPBroadCast").Checked = true;
+					f.Get<TextBox>("txtUDPPort").Text = "70000";
+					Assert.Equal("65535", f.Get<TextBox>("txtUDPPort").Text);
+					f.Get<TextBox>("txtIPAdresse").Text = "kein.host";
 				});
 				Assert.Contains("Ethernet-Verbindung: Keine gültige IP-Adresse eingegeben!", Ui.Boxes);
 				Assert.Null(main.UDPBroadCast.ip);
@@ -152,17 +143,17 @@ namespace RaceControl.Tests
 			File.Delete(csv);
 			Ui.Run(main =>
 			{
-				Settings(main, f => Box<CheckBox>(f, "cbRennErgebnisProtokoll_Enable").Checked = true);
+				Ui.Settings(main, f => f.Get<CheckBox>("cbRennErgebnisProtokoll_Enable").Checked = true);
 				Assert.Contains("Die Protokollierung ist aktiviert, aber keine Datei ausgewählt.", Ui.Boxes);
 				Assert.False(main.ErgProt.bRennErgebnissProtokollierung_enable);
 
-				Settings(main, f =>
+				Ui.Settings(main, f =>
 				{
-					Box<CheckBox>(f, "cbRennErgebnisProtokoll_Enable").Checked = true;
+					f.Get<CheckBox>("cbRennErgebnisProtokoll_Enable").Checked = true;
 					ChooseFile(f, "btnOeffnenStarterListe", main.ErgProt.ofd, starter);
-					Assert.Equal(starter, Box<TextBox>(f, "txtPfadStarterListe").Text);
+					Assert.Equal(starter, f.Get<TextBox>("txtPfadStarterListe").Text);
 					ChooseFile(f, "btnProtokollSpeichernUnter", main.ErgProt.sfd, csv);
-					Assert.Equal(csv, Box<TextBox>(f, "txtProtokollSaveAs").Text);
+					Assert.Equal(csv, f.Get<TextBox>("txtProtokollSaveAs").Text);
 				});
 				Assert.True(main.ErgProt.bRennErgebnissProtokollierung_enable);
 				Assert.StartsWith("Datum und Zeit     ;BahnNr;", File.ReadAllLines(csv).Single());

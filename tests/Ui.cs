@@ -143,6 +143,14 @@ namespace RaceControl.Tests
 			if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
 		}
 
+		/// <summary>Opens the settings dialog from the toolbar, inspects it and closes it with OK.</summary>
+		public static void Settings(RaceControl main, Action<Form> inspect) =>
+			Modal(() => main.Tool("toolStripSetup"), "FrmEinstellungen", f =>
+			{
+				inspect(f);
+				f.Press("btnOk");
+			});
+
 		public static Form Open(string typeName) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName);
 
 		/// <summary>Replaces the line of the key in "Key=Value" in dcontrol.ini.</summary>
