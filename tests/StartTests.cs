@@ -1,4 +1,5 @@
 using Xunit;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace RaceControl.Tests
@@ -17,6 +18,9 @@ namespace RaceControl.Tests
 				Assert.Equal(0x80, main.Bahn2.LsZGeschw.bAdresse);
 				Assert.False(main.Get<GroupBox>("groupBoxBahn2").Enabled);
 				Assert.False(main.Get<Button>("btnFreigabe2").Enabled);
+				var items = main.Get<ToolStrip>("toolStrip1").Items.Cast<ToolStripItem>().ToList();
+				foreach (var a in items)
+					Assert.DoesNotContain(items, b => b != a && b.Bounds.IntersectsWith(a.Bounds));
 			});
 		}
 	}

@@ -205,7 +205,6 @@ namespace RaceControl
             // 
             // toolStripInfo
             // 
-            this.toolStripInfo.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.toolStripInfo.Image = ((System.Drawing.Image)(resources.GetObject("toolStripInfo.Image")));
             this.toolStripInfo.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripInfo.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -217,7 +216,6 @@ namespace RaceControl
             // 
             // toolStripBtnTest
             // 
-            this.toolStripBtnTest.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.toolStripBtnTest.Image = ((System.Drawing.Image)(resources.GetObject("toolStripBtnTest.Image")));
             this.toolStripBtnTest.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripBtnTest.Name = "toolStripBtnTest";
@@ -228,7 +226,6 @@ namespace RaceControl
             // 
             // toolStripSetup
             // 
-            this.toolStripSetup.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.toolStripSetup.Image = ((System.Drawing.Image)(resources.GetObject("toolStripSetup.Image")));
             this.toolStripSetup.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripSetup.Name = "toolStripSetup";
