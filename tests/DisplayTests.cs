@@ -14,18 +14,21 @@ namespace RaceControl.Tests
 	/// <summary>Derby and Schauf displays on the display stand-in (stubs/display), UDP broadcast on loopback.</summary>
 	public class DisplayTests
 	{
-		/// <summary>Starts the display stand-in; returns the port path, the command log and the process.</summary>
-		static (string port, string log, Process proc) Display()
+		/// <summary>Starts the display stand-in as COM7 in a new current folder, where the settings dialog lists it; returns the command log and the process.</summary>
+		static (string log, Process proc) Display()
 		{
 			var dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(dir);
-			var port = Path.Combine(dir, "port");
+			Directory.SetCurrentDirectory(dir);
+			var port = Path.Combine(dir, "COM7");
 			var log = Path.Combine(dir, "log");
 			var proc = Process.Start(new ProcessStartInfo("bash", $"{Path.Combine(Ui.Dir, "../../../../stubs/display/display.sh")} {port} {log}") { UseShellExecute = false });
 			var sw = Stopwatch.StartNew();
 			while (!File.Exists(port) && sw.ElapsedMilliseconds < 5000) System.Threading.Thread.Sleep(20);
-			return (port, log, proc);
+			return (log, proc);
 		}
+
+		const string Port = "Kommunikationsanschluss (COM7)";
 
 		static string[] Commands(string log) => File.Exists(log) ? File.ReadAllLines(log).Select(l => l.Trim('\r')).Where(l => l != "").ToArray() : new string[0];
 
@@ -45,14 +48,16 @@ namespace RaceControl.Tests
 			{
 				Ui.Run(main =>
 				{
-					Assert.True(main.DerbyDisplay.Display_ConnectComPort(d.port));
 					Ui.Settings(main, f =>
 					{
+						f.Get<ComboBox>("cBox_SelectComPort").SelectedItem = Port;
 						f.Press("btnConnect");
+						Assert.Equal("Verbunden COM7", f.Get<Button>("btnConnect").Text);
 						Assert.Equal("Derby-Display Stand-in 1.0", f.Get<Label>("lblDerbyDisplayVersion").Text);
 						f.Press("btnTest");
 					});
 					Assert.True(main.DerbyDisplay.bIsConnectedWithResponse);
+					Assert.Contains("DisplayCom=COM7", File.ReadAllLines(Ui.Ini));
 					Assert.Equal("Derby Display / Digitalfunk aktiv", main.Get<StatusStrip>("statusStrip1").Items["StatusDisplay"].Text);
 
 					Ui.Connect(main);
@@ -89,9 +94,10 @@ namespace RaceControl.Tests
 			{
 				Ui.Run(main =>
 				{
-					Assert.True(main.DisplaySchauf.Display_ConnectComPort(d.port));
 					Ui.Settings(main, f =>
 					{
+						Assert.Equal(Port, f.Get<ComboBox>("cBox_SelectComPort").SelectedItem);	// DisplayCom=COM7
+						f.Press("btnConnect");
 						f.Press("btnTest");
 					});
 					Assert.Equal("Schauf Display aktiv", main.Get<StatusStrip>("statusStrip1").Items["StatusDisplay"].Text);
@@ -110,7 +116,7 @@ namespace RaceControl.Tests
 						ESC + "! " + new string(' ', 7), ESC + "\" " + new string(' ', 7) };
 					Assert.True(Ui.PumpUntil(() => Commands(d.log).Length == expected.Length));
 					Assert.Equal(expected, Commands(d.log));
-				}, "SchaufDisplayEnable=True", "ErgebnisProtokollEnable=True", "PfadStarterListe=" + starter, "PfadErgebnisProtokoll=" + csv, "SchutzZeitStartZiel=1");
+				}, "SchaufDisplayEnable=True", "DisplayCom=COM7", "ErgebnisProtokollEnable=True", "PfadStarterListe=" + starter, "PfadErgebnisProtokoll=" + csv, "SchutzZeitStartZiel=1");
 			}
 			finally { Stop(d.proc); }
 		}

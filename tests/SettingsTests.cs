@@ -27,7 +27,8 @@ namespace RaceControl.Tests
 			{
 				Ui.Settings(main, f =>
 				{
-					Assert.Contains(Ui.Boxes, b => b.StartsWith("An error occurred while querying for WMI data: "));
+					Assert.Empty(Ui.Boxes);
+					Assert.Null(main.sComPortDisplay);		// DisplayCom=COM9 is no port here
 					Assert.Equal(50m, f.Get<NumericUpDown>("numUpDn_Abstand_StartZiel").Value);
 					Assert.True(f.Get<CheckBox>("cbAnzeigeDurchschnittsgeschwindigkeit").Checked);
 					Assert.Equal("127.0.0.1", f.Get<TextBox>("txtIPAdresse").Text);
@@ -40,7 +41,7 @@ namespace RaceControl.Tests
 
 				using (var again = new RaceControl())
 					Assert.True(again.b2BahnBetrieb_P_enable);
-			});
+			}, "DisplayCom=COM9");
 		}
 
 		[Fact]

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Net;
 using System.Management;
+using System.Linq;
 using System.Text.RegularExpressions;
 
 
@@ -150,16 +151,18 @@ namespace RaceControl
                     }
                 }
             }
-            catch (Exception er)
+            catch (ManagementException er)
             {
                 MessageBox.Show("An error occurred while querying for WMI data: " + er.Message);
             }
 
 
-            // A stored port that is not in the list is cleared, so a vanished port is not reused.
+            // The stored port ("COM3") selects the list entry that ends in "(COM3)". A stored port that
+            // is not in the list is cleared, so a vanished port is not reused.
             if (RControl.sComPortDisplay != null)
             {
-                if (cBox_SelectComPort.Items.Contains(RControl.sComPortDisplay)) cBox_SelectComPort.SelectedItem = RControl.sComPortDisplay; else RControl.sComPortDisplay = null;
+                string sEintrag = cBox_SelectComPort.Items.Cast<string>().FirstOrDefault(s => s.EndsWith("(" + RControl.sComPortDisplay + ")"));
+                if (sEintrag != null) cBox_SelectComPort.SelectedItem = sEintrag; else RControl.sComPortDisplay = null;
             }
             
 			if (RControl.UDPBroadCast.bEnable)
