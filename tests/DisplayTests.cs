@@ -48,6 +48,8 @@ namespace RaceControl.Tests
 			{
 				Ui.Run(main =>
 				{
+					main.DerbyDisplay.Display_Send_Reset();		// noch nie verbunden: Meldung statt Absturz
+					Assert.StartsWith("Fehler bei Kommunikation mit : ", Ui.Boxes.Single());
 					Ui.Settings(main, f =>
 					{
 						f.Get<ComboBox>("cBox_SelectComPort").SelectedItem = Port;

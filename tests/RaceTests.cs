@@ -213,6 +213,10 @@ namespace RaceControl.Tests
 				Assert.True(Ui.PumpUntil(() => main.Bahn1.stateAF == 6));
 				var row = File.ReadAllLines(csv).Single().Split(';');
 				Assert.Equal(new[] { "Bahn1 ", " 8, Holzwurm, Ben", "00:00,000", "0,0", main.Bahn1.LsZiel.sElapsedTime, main.Bahn1.sGeschwindigkeit }, row.Skip(1));
+
+				File.WriteAllLines(starter, new[] { "9, Rakete, Cem" });	// neue Liste anderer Länge
+				Ui.Settings(main, f => { });
+				Assert.Equal(new object[] { "9, Rakete, Cem" }, cb1.Items.Cast<object>());
 			}, "ErgebnisProtokollEnable=True", "PfadStarterListe=" + starter, "PfadErgebnisProtokoll=" + csv, "SchutzZeitStartZiel=1");
 		}
 

@@ -127,11 +127,15 @@ namespace RaceControl.Tests
 					f.Get<CheckBox>("cbUDPBroadCast").Checked = true;
 					f.Get<TextBox>("txtUDPPort").Text = "70000";
 					Assert.Equal("65535", f.Get<TextBox>("txtUDPPort").Text);
+					f.Get<TextBox>("txtUDPPort").Text = "-5";
+					f.Get<TextBox>("txtUDPPort").Text = "12 34";
+					Assert.Equal(Color.Red, f.Get<TextBox>("txtUDPPort").BackColor);
 					f.Get<TextBox>("txtIPAdresse").Text = "kein.host";
 				});
 				Assert.Contains("Ethernet-Verbindung: Keine gültige IP-Adresse eingegeben!", Ui.Boxes);
 				Assert.Null(main.UDPBroadCast.ip);
 				Assert.Equal(65535, main.UDPBroadCast.port);
+				Ui.Settings(main, f => f.Press("btnUDPTest"));		// ohne gültige Adresse: nichts senden, kein Absturz
 			});
 		}
 

@@ -224,7 +224,10 @@ namespace RaceControl
                     else im = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"/images/Modus_1_Bahn.gif");
                 }
             }
+            // Das vorige Bild freigeben, damit jeder Moduswechsel keine Bilddatei offen hält.
+            Image imAlt = pictBxBetriebsModus.Image;
             pictBxBetriebsModus.Image = im;
+            if (imAlt != null) imAlt.Dispose();
         }
 
 
@@ -708,7 +711,7 @@ namespace RaceControl
         /// </summary>
         private void txtUDPPort_TextChanged(object sender, EventArgs e)
         {
-            Regex newRegex = new Regex(@"\b([\d]{1,5})\b");
+            Regex newRegex = new Regex(@"^([\d]{1,5})$");
             if (newRegex.Match(txtUDPPort.Text.ToString()).Success == true)
             {
                 txtUDPPort.BackColor = System.Drawing.Color.White;

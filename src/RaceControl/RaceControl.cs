@@ -287,6 +287,7 @@ namespace RaceControl
 					// duplicate names.
 					if(cbBahn1StarterListe.Items.Count != ErgProt.iStarterListeCount)	//Falls noch unterschiedlich --> einmalig alle Starter aus der liste extrahieren
 					{																	//In di ComboBox einfügen
+						cbBahn1StarterListe.Items.Clear();								//alte Liste verwerfen
 						for(iCount = 0; iCount < ErgProt.iStarterListeCount; iCount++)
 						{
 							cbBahn1StarterListe.Items.Add(ErgProt.sStarterListe[iCount]);
@@ -298,6 +299,7 @@ namespace RaceControl
 					cbBahn2StarterListe.MaxDropDownItems = 50;							//Max 50 einträge , sonst nicht lesbar
 					if(cbBahn2StarterListe.Items.Count != ErgProt.iStarterListeCount)	//Falls noch unterschiedlich --> einmalig alle Starter aus der liste extrahieren
 					{																	//In di ComboBox einfügen
+						cbBahn2StarterListe.Items.Clear();								//alte Liste verwerfen
 						for(iCount = 0; iCount < ErgProt.iStarterListeCount; iCount++)
 						{
 							cbBahn2StarterListe.Items.Add(ErgProt.sStarterListe[iCount]);
@@ -493,7 +495,8 @@ namespace RaceControl
 			
 			
 			// Lane 2 chain. Without a result protocol, the chain jumps from case 10 straight to
-			// 90, and after a successful access check it also goes to 90.
+			// the sequential lock check of case 30, and after a successful access check it also
+			// goes to 30.
 			switch (iStep)
 			{
 				case 0 :	//IOWarrior Test
@@ -554,12 +557,12 @@ namespace RaceControl
 							goto case 95;
 						}
 					}
-					goto case 90;
+					goto case 30;
 
 				case 20:										//Zugriff des Ergbenisprotokolls Test
 					if(ErgProt.CheckAccessErgbnisProtokoll() == true)
 					{
-						goto case 90;
+						goto case 30;
 					}
 					else
 					{
@@ -1270,7 +1273,7 @@ namespace RaceControl
 				timerAutoFunction2.Enabled = false;		//Timer Abschalten
 				toolStripVerbinden.Enabled = true;		//Button Verbinden Aktivieren
 				toolStripTrennen.Enabled = false;		//Button Trennen Sperren Anzeige						
-				btnFreigabe1.BackColor = SystemColors.Control;	//btnFreigabe Lösen Farbe Reset
+				btnFreigabe2.BackColor = SystemColors.Control;	//btnFreigabe Lösen Farbe Reset
 				IowKitFunctions.IowKitCloseDevice(ioHandle);	//Warrior Trennen
 				MessageBox.Show("Keine Verbindung zur USB-Box!");
 			}
@@ -1390,6 +1393,7 @@ namespace RaceControl
 		private void LoadIniData()
 		{
 			//Einstellungen Laden
+			FileStream fs = null;
 
 			try
 			{
@@ -1398,7 +1402,7 @@ namespace RaceControl
 				string sResult;
 				string sPath = AppDomain.CurrentDomain.BaseDirectory + "/dcontrol.ini";
 
-				FileStream fs = new FileStream(sPath, FileMode.Open);
+				fs = new FileStream(sPath, FileMode.Open);
 				StreamReader sReader = new StreamReader(fs);
 
 				while (sReader.Peek() != -1)
@@ -1567,6 +1571,10 @@ namespace RaceControl
 			catch (Exception e)
 			{
 				MessageBox.Show(e.Message);
+			}
+			finally
+			{
+				if (fs != null) fs.Close();			//Datei auch nach einem Fehler freigeben
 			}
 
 		}
@@ -2194,7 +2202,7 @@ namespace RaceControl
 				btnFreigabe1.Enabled = true;
 			}
 
-			if (Bahn1.released == false && Bahn1.released == false)
+			if (Bahn1.released == false && Bahn2.released == false)
 			{
 				btnFreigabe2.Enabled = false;
 			}

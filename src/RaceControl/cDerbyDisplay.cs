@@ -99,7 +99,7 @@ namespace RaceControl
             catch (Exception ex)
             {
 
-                MessageBox.Show("Fehler bei Kommunikation mit " + serialPort.PortName + ": " + ex.Message, "Error!");
+                MessageBox.Show("Fehler bei Kommunikation mit " + serialPort?.PortName + ": " + ex.Message, "Error!");
 
 
             }
@@ -127,7 +127,7 @@ namespace RaceControl
             catch (Exception ex)
             {
 
-                MessageBox.Show("Fehler bei Kommunikation mit " + serialPort.PortName + ": " + ex.Message, "Error!");
+                MessageBox.Show("Fehler bei Kommunikation mit " + serialPort?.PortName + ": " + ex.Message, "Error!");
 
 
             }
@@ -156,7 +156,7 @@ namespace RaceControl
             catch (Exception ex)
             {
 
-                MessageBox.Show("Fehler bei Kommunikation mit " + serialPort.PortName + ": " + ex.Message, "Error!");
+                MessageBox.Show("Fehler bei Kommunikation mit " + serialPort?.PortName + ": " + ex.Message, "Error!");
                 return false;
 
             }
@@ -180,7 +180,7 @@ namespace RaceControl
             catch (Exception ex)
             {
 
-                MessageBox.Show("Fehler bei Kommunikation mit " + serialPort.PortName + ": " + ex.Message, "Error!");
+                MessageBox.Show("Fehler bei Kommunikation mit " + serialPort?.PortName + ": " + ex.Message, "Error!");
 
 
             }
@@ -206,7 +206,7 @@ namespace RaceControl
             {
 
 
-                MessageBox.Show("Fehler bei Kommunikation mit " + serialPort.PortName + ": " + ex.Message, "Error!");
+                MessageBox.Show("Fehler bei Kommunikation mit " + serialPort?.PortName + ": " + ex.Message, "Error!");
 
             }
 
@@ -242,7 +242,7 @@ namespace RaceControl
             catch (Exception ex)
             {
 
-               MessageBox.Show("Fehler bei Kommunikation mit " + serialPort.PortName + ": " + ex.Message, "Error!");
+               MessageBox.Show("Fehler bei Kommunikation mit " + serialPort?.PortName + ": " + ex.Message, "Error!");
 
 
             }
@@ -276,7 +276,7 @@ namespace RaceControl
             catch (Exception ex)
             {
 
-                MessageBox.Show("Fehler bei Kommunikation mit " + serialPort.PortName + ": " + ex.Message, "Error!");
+                MessageBox.Show("Fehler bei Kommunikation mit " + serialPort?.PortName + ": " + ex.Message, "Error!");
 
 
             }
@@ -298,7 +298,7 @@ namespace RaceControl
             catch (Exception ex)
             {
 
-                MessageBox.Show("Fehler bei Kommunikation mit " + serialPort.PortName + ": " + ex.Message, "Error!");
+                MessageBox.Show("Fehler bei Kommunikation mit " + serialPort?.PortName + ": " + ex.Message, "Error!");
 
 
             }
@@ -312,7 +312,7 @@ namespace RaceControl
 
             catch (Exception ex)
             {
-                MessageBox.Show(" Derby-Display nicht gefunden: " + serialPort.PortName, "Info");
+                MessageBox.Show(" Derby-Display nicht gefunden: " + serialPort?.PortName, "Info");
 
                 bIsConnectedWithResponse = false;
             }
@@ -337,7 +337,7 @@ namespace RaceControl
             catch (Exception ex)
             {
 
-                MessageBox.Show("Fehler bei Kommunikation mit " + serialPort.PortName + ": " + ex.Message, "Error!");
+                MessageBox.Show("Fehler bei Kommunikation mit " + serialPort?.PortName + ": " + ex.Message, "Error!");
 
 
             }

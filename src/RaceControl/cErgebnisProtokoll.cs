@@ -65,8 +65,9 @@ namespace RaceControl
                 {
                    
                   sStarterListe[counter++] = sr.ReadLine();
-                  // Stops once counter passes 200, so the 220-entry array never overflows.
-                  if (counter > 200) 
+                  // Stops after 200 entries, so the 220-entry array never overflows; the message
+                  // shows only when more lines follow.
+                  if (counter >= 200 && sr.Peek() != -1)
                   {
        				 MessageBox.Show("Starterliste ist begrenzt auf 200 Einträge!");
                      break;

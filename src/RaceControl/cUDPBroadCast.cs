@@ -20,7 +20,8 @@ namespace RaceControl
         
         public void BroadCastSend(byte[] data, int port)
         {
-            // Uses the ip field, so ip must be set before this overload is called.
+            // Uses the ip field; while no valid address is set (ip is null) nothing is sent.
+            if (ip == null) return;
             BroadCastSend(data, ip, port);
         }
 
@@ -31,15 +32,20 @@ namespace RaceControl
                                   SocketType.Dgram,
                                   ProtocolType.Udp);
 
-            IPEndPoint iep = new IPEndPoint(ip, port);
+            try
+            {
+                IPEndPoint iep = new IPEndPoint(ip, port);
 
-            // Without the Broadcast option, sending to a broadcast address is refused by the
-            // socket.
-            s.SetSocketOption(SocketOptionLevel.Socket,
-                              SocketOptionName.Broadcast, 1);
-            s.SendTo(data, iep);
-
-            s.Close();
+                // Without the Broadcast option, sending to a broadcast address is refused by the
+                // socket.
+                s.SetSocketOption(SocketOptionLevel.Socket,
+                                  SocketOptionName.Broadcast, 1);
+                s.SendTo(data, iep);
+            }
+            finally
+            {
+                s.Close();      // auch nach einem Sendefehler freigeben
+            }
 
 
         }

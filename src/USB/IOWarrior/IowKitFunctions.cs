@@ -190,9 +190,11 @@ namespace USB.IOWarrior
 
         /// <summary>
         /// Reports the version of the loaded iowkit.dll itself, so it needs no device handle.
+        /// The text stays in the DLL's own memory: read it with Marshal.PtrToStringAnsi and never
+        /// free it.
         /// </summary>
         [DllImport("iowkit.dll", EntryPoint = "IowKitVersion")]
-        public static extern string IowKitVersion();
+        public static extern IntPtr IowKitVersion();
 
         /// <summary>
         /// Enables or disables the Legacy Open Mode.
