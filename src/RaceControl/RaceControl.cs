@@ -2224,13 +2224,11 @@ namespace RaceControl
 				{
 					//Debug
 					DateTime LogDateTime = DateTime.Now;
-					// The names say minutes, but these hold the minute and second of the
-					// wall-clock time used for the log line.
 					int iLogHour = LogDateTime.Hour;
-					int iLogMinSlash = LogDateTime.Minute;
-					int iLogMinPoint = LogDateTime.Second;
+					int iLogMinute = LogDateTime.Minute;
+					int iLogSecond = LogDateTime.Second;
 					
-					DataLog.WriteLine(iLogHour.ToString() + ":" + iLogMinSlash.ToString() + "." + iLogMinPoint.ToString() + 
+					DataLog.WriteLine(iLogHour.ToString() + ":" + iLogMinute.ToString() + "." + iLogSecond.ToString() + 
 						" res:" + res + " Pin:" + report[2]);
 				}
 			}

@@ -273,7 +273,7 @@ namespace RaceControl
             this.Name = "Test";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Diagnose";
-            this.Load += new System.EventHandler(this.Form2_Load);
+            this.Load += new System.EventHandler(this.Test_Load);
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             this.ResumeLayout(false);
@@ -296,7 +296,7 @@ namespace RaceControl
 
         }
 
-        private void Form2_Load(object sender, EventArgs e)
+        private void Test_Load(object sender, EventArgs e)
         {
             // Checking the box raises CheckedChanged, so an enabled log is opened again through
             // the handler.
@@ -310,7 +310,7 @@ namespace RaceControl
         private void timerTestIdle_Tick(object sender, EventArgs e)
         {
             // A byte formatted with x4 always starts with "00", so 0x05 shows as "0005".
-            string sDum = string.Format("{0:x4}", RControl.report[2]); ;
+            string sDum = string.Format("{0:x4}", RControl.report[2]);
             toolStripStatusLabel1.Text = "PinStatus=0x" + sDum;
 
           // The inverted byte keeps only cleared bits, so a zero result means this input's bit is
