@@ -115,8 +115,8 @@ namespace RaceControl
             // m, 0..999 s, and 5..999 s for the lane 2 delay.
             numUpDn_Abstand_LsZielGeschw.Value = Convert.ToDecimal(RControl.fAbstandGeschwindigkeitZiel);
             numUpDn_Abstand_StartZiel.Value = Convert.ToDecimal(RControl.fAbstandStartZiel);
-            numUpDn_SchutzZeit_StartZiel.Value = (decimal) RControl.iSchutzZeitStartZiel;
-            numUpDn_Bahn2StartDelay.Value = (decimal) RControl.iStartDelayBahn2;
+            numUpDn_SchutzZeit_StartZiel.Value = RControl.iSchutzZeitStartZiel;
+            numUpDn_Bahn2StartDelay.Value = RControl.iStartDelayBahn2;
 
 
             lblFarbeinstellungen.ForeColor = RControl.ZA_ForeColor;
@@ -250,7 +250,7 @@ namespace RaceControl
             // the box only changes its colour.
             if (RControl.UDPBroadCast.bEnable)
             {
-                IsTextAValidIPAddress(txtIPAdresse.Text.ToString());
+                IsTextAValidIPAddress(txtIPAdresse.Text);
             }
             else { Close(); }
 
@@ -677,7 +677,7 @@ namespace RaceControl
         private void txtIPAdresse_TextChanged(object sender, EventArgs e)
         {
             Regex newRegex = new Regex(@"\b(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\.(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\b");
-            if (newRegex.Match(txtIPAdresse.Text.ToString()).Success == true)
+            if (newRegex.Match(txtIPAdresse.Text).Success == true)
             {
                     txtIPAdresse.BackColor = System.Drawing.Color.White;
             }
@@ -712,10 +712,10 @@ namespace RaceControl
         private void txtUDPPort_TextChanged(object sender, EventArgs e)
         {
             Regex newRegex = new Regex(@"^([\d]{1,5})$");
-            if (newRegex.Match(txtUDPPort.Text.ToString()).Success == true)
+            if (newRegex.Match(txtUDPPort.Text).Success == true)
             {
                 txtUDPPort.BackColor = System.Drawing.Color.White;
-                RControl.UDPBroadCast.port = Convert.ToInt32(txtUDPPort.Text.ToString());
+                RControl.UDPBroadCast.port = Convert.ToInt32(txtUDPPort.Text);
                 if (RControl.UDPBroadCast.port > 65535) { RControl.UDPBroadCast.port = 65535; txtUDPPort.Text = "65535"; }
             }
             else
